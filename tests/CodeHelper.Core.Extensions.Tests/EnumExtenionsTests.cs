@@ -1,0 +1,35 @@
+using System.ComponentModel;
+
+namespace CodeHelper.Core.Extensions.Tests;
+
+public enum Fruit
+{
+    [Description("Red apple")]
+    [StringValue("apl")]
+    Apple,
+    Pear
+}
+
+[Flags]
+public enum Access
+{
+    Read = 1,
+    Write = 2
+}
+
+public class EnumExtenionsTests
+{
+    [Fact]
+    public void Description_GivesDescriptionText()
+    {
+        Assert.Equal("Red apple", Fruit.Apple.Description());
+    }
+
+    [Fact]
+    public void Description_FallsBackToNameAndGivesCombinedFlagsAsIs()
+    {
+        Assert.Equal("Pear", Fruit.Pear.Description());
+        Assert.Equal("Read, Write", (Access.Read | Access.Write).Description());
+    }
+
+}
