@@ -38,14 +38,14 @@ public static class EnumExtenions
 
         if (fields != null)
         {
-            string output = "";
-
             foreach (MemberInfo p in fields)
             {
+                string output = "";
                 // A missing attribute or an empty key counts as having no key.
-                if ((((TranslationAttribute)p.GetCustomAttribute(typeof(TranslationAttribute)))?.ResourceKey ?? "") != "")
-                    output = resources._key;
-                if (!string.IsNullOrEmpty(output))
+                string key = ((TranslationAttribute)p.GetCustomAttribute(typeof(TranslationAttribute)))?.ResourceKey ?? "";
+                if (key != "")
+                    output = resources[key];
+                if (string.IsNullOrEmpty(output))
                     output = p.Name;
                 list.Add(output);
             }

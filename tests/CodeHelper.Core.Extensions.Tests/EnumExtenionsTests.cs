@@ -17,6 +17,17 @@ public enum Access
     Write = 2
 }
 
+internal enum Color
+{
+    [Translation("k_green")]
+    Green,
+    Blue,
+    [Translation("")]
+    Red,
+    [Translation("k_lime")]
+    Lime
+}
+
 public class EnumExtenionsTests
 {
     [Fact]
@@ -32,4 +43,11 @@ public class EnumExtenionsTests
         Assert.Equal("Read, Write", (Access.Read | Access.Write).Description());
     }
 
+    [Fact]
+    public void GetTranslatedList_TranslatesKeyedMembersAndFallsBackToName()
+    {
+        Dictionary<string, string> resources = new() { ["k_green"] = "Grün", ["k_lime"] = "Grün" };
+
+        Assert.Equal(new[] { "Grün", "Blue", "Red" }, Color.Blue.GetTranslatedList(resources));
+    }
 }
