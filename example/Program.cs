@@ -4,7 +4,7 @@ using CodeHelper.Core.Extensions.Reflection;
 
 Console.WriteLine(Size.Small.Description());
 Console.WriteLine(0.IsNull());
-Console.WriteLine(typeof(Shirt).GetProperty("Colors")!.IsCollectionExceptString());
+Console.WriteLine(typeof(Shirt).GetProperty("Name")!.IsCollection() + " " + typeof(Shirt).GetProperty("Name")!.IsCollectionExceptString());
 Console.WriteLine(typeof(Shirt).GetAttributeValue<DescriptionAttribute, string>(a => a.Description));
 Console.WriteLine(string.Join(",", new Shirt().GetPropertiesWithAttribute(typeof(StringValueAttribute)).Select(p => p.Name)));
 Console.WriteLine(Size.Small.GetAttribute<StringValueAttribute>()?.StringValue);
