@@ -28,6 +28,4 @@ class Shirt
 {
     [StringValue("name")]
     public string Name { get; set; } = "";
-
-    public List<string> Colors { get; set; } = new();
 }
