@@ -4,11 +4,13 @@ using CodeHelper.Core.Extensions.Reflection;
 
 Console.WriteLine(Size.Small.Description());
 Console.WriteLine(0.IsNull());
-Console.WriteLine(typeof(Shirt).GetProperty("Name")!.IsCollection() + " " + typeof(Shirt).GetProperty("Name")!.IsCollectionExceptString());
+var name = typeof(Shirt).GetProperty("Name")!;
+Console.WriteLine(name.IsCollection() + " " + name.IsCollectionExceptString());
 Console.WriteLine(typeof(Shirt).GetAttributeValue<DescriptionAttribute, string>(a => a.Description));
 Console.WriteLine(string.Join(",", new Shirt().GetPropertiesWithAttribute(typeof(StringValueAttribute)).Select(p => p.Name)));
 Console.WriteLine(Size.Small.GetAttribute<StringValueAttribute>()?.StringValue);
-Console.WriteLine("a well-known fact".CountWords() + " words, " + "a well-known fact".CountMinutesRead() + " minutes");
+var text = "a well-known fact";
+Console.WriteLine(text.CountWords() + " words, " + text.CountMinutesRead() + " minutes");
 Console.WriteLine("hello world".ToCamelCase());
 Console.WriteLine("abba".IsPalladium());
 Console.WriteLine("ab".Repeat(3, "-"));
