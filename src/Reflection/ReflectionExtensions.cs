@@ -46,7 +46,7 @@ public static class ReflectionExtensions
         var enumType = value.GetType();
         var name = Enum.GetName(enumType, value);
         // Throws if the field carries more than one matching attribute. Values with no enum name,
-        // such as combined flags, give a null name.
-        return enumType.GetField(name).GetCustomAttributes(false).OfType<TAttribute>().SingleOrDefault();
+        // such as combined flags, give null.
+        return name == null ? null : enumType.GetField(name).GetCustomAttributes(false).OfType<TAttribute>().SingleOrDefault();
     }
 }

@@ -58,5 +58,6 @@ public class ReflectionExtensionsTests
     {
         Assert.Equal("apl", Fruit.Apple.GetAttribute<StringValueAttribute>()!.StringValue);
         Assert.Null(Fruit.Pear.GetAttribute<StringValueAttribute>());
+        Assert.Null((Access.Read | Access.Write).GetAttribute<StringValueAttribute>());
     }
 }
