@@ -78,7 +78,7 @@ public static class StringExtensions
         return regexUrl;
     }
 
-    #region Markdofilter
+    #region Markdown filter
 
     private static void ReplaceMarkdown(ref string text, string pattern, string startTag, string endTag)
     {
