@@ -9,7 +9,7 @@ public static class StringExtensions
     {
         // Integer division at 228 words per minute truncates, so 227 words gives 0 and 500 gives
         // 2.
-        return Convert.ToInt32(CountWords(str) / 228);
+        return CountWords(str) / 228;
     }
 
     /// <summary>
