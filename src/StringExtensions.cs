@@ -18,8 +18,7 @@ public static class StringExtensions
     /// </summary>
     public static int CountWords(this string str)
     {
-        MatchCollection wordCollection = Regex.Matches(str, @"[\w-]+");
-        return wordCollection.Count();
+        return Regex.Matches(str, @"[\w-]+").Count;
     }
 
     /// <summary>
@@ -73,9 +72,7 @@ public static class StringExtensions
     {
         // Drops letter-only parameters that have an empty value, so "a=1&b=&c=2" becomes
         // "a=1&c=2".
-        string regexUrl = Regex.Replace(url, @"(?:^|&)[a-zA-Z]+=(?=&|$)", "");
-
-        return regexUrl;
+        return Regex.Replace(url, @"(?:^|&)[a-zA-Z]+=(?=&|$)", "");
     }
 
     #region Markdown filter
