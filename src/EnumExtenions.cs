@@ -28,10 +28,10 @@ public static class EnumExtenions
     /// Produces one entry per public static member of the enum type, with duplicates removed by the
     /// set.
     /// </summary>
-    internal static IEnumerable<string> GetTranslatedList(this Enum enumName, dynamic resources)
+    internal static IEnumerable<string> GetTranslatedList(this Enum enumValue, dynamic resources)
     {
         HashSet<string> list = new();
-        List<MemberInfo> fields = enumName
+        List<MemberInfo> fields = enumValue
            .GetType()
            .GetMembers(BindingFlags.Public | BindingFlags.Static)
            .ToList();
